@@ -200,6 +200,7 @@ namespace Calvira.Viewndow.Forms
             this.ClientSize = new System.Drawing.Size(444, 236);
             this.Controls.Add(this.panel);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.Name = "SettingsForm";
             this.Text = "Viewndow";
             this.TopMost = true;
