@@ -39,6 +39,8 @@ namespace Common.Utilities
 
         private static readonly Assembly Program = typeof(Starter).Assembly;
 
+        private static readonly string Name = Program.GetName().Name;
+
         public static Starter Instance { get; } = new Starter();
 
         public bool Enabled
@@ -46,20 +48,20 @@ namespace Common.Utilities
             get
             {
                 using var key = Registry.CurrentUser.OpenSubKey(RunKey);
-                return key?.GetValue(Program.GetName().Name) != null;
+                return key?.GetValue(Name) != null;
             }
         }
 
         public void Enable()
         {
             using var key = Registry.CurrentUser.CreateSubKey(RunKey);
-            key.SetValue(Program.GetName().Name, $"\"{Program.Location}\"");
+            key.SetValue(Name, $"\"{Program.Location}\"");
         }
 
         public void Disable()
         {
             using var key = Registry.CurrentUser.CreateSubKey(RunKey);
-            key.DeleteValue(Program.GetName().Name, false);
+            key.DeleteValue(Name, false);
         }
     }
 }
