@@ -72,11 +72,11 @@ namespace Calvira.Viewndow.Core
 
         // [METHODS]
         // Is hotkey
-        // Match code, alt, crtl and shift
+        // Match code, alt, ctrl and shift
 
         private bool IsHotkey(VirtualKeys key)
         {
-            return MatchHotkeyCode(key) && MathHotkeyAlt() &&
+            return MatchHotkeyCode(key) && MatchHotkeyAlt() &&
                 MatchHotkeyCtrl() && MatchHotkeyShift();
         }
 
@@ -87,7 +87,7 @@ namespace Calvira.Viewndow.Core
             return ((int)hotkey & 0xffff) == (int)key;
         }
 
-        private bool MathHotkeyAlt()
+        private bool MatchHotkeyAlt()
         {
             // Each modifier must match in both directions, so Ctrl+P does not fire while Shift is
             // also held.
