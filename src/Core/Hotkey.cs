@@ -59,9 +59,9 @@ namespace Calvira.Viewndow.Core
         {
             // Negative codes are passed on untouched. Only these two key-release message codes are
             // examined.
-            if (code >= 0 && ((int)wParam == 0x101 || (int)wParam == 0x105))
+            if (code >= 0 && (wParam == 0x101 || wParam == 0x105))
             {
-                var hookData = (LowLevelKeyboardHookData)Marshal.PtrToStructure(lParam, typeof(LowLevelKeyboardHookData));
+                var hookData = Marshal.PtrToStructure<LowLevelKeyboardHookData>(lParam);
                 if (IsHotkey(hookData.keyCode)) OnClicked();
             }
 
