@@ -311,12 +311,10 @@ namespace Calvira.Viewndow.Forms
 
         private void UpdateStartupLaunch()
         {
-            var enabled = Common.Utilities.Starter.Instance.Enabled;
-
             // Detached so that syncing the box does not call ToggleStartupLaunch and flip the
             // setting.
             LaunchCheckBox.CheckedChanged -= HandleLaunchCheckBoxChanged;
-            LaunchCheckBox.Checked = enabled;
+            LaunchCheckBox.Checked = Common.Utilities.Starter.Instance.Enabled;
             LaunchCheckBox.CheckedChanged += HandleLaunchCheckBoxChanged;
         }
 
