@@ -84,7 +84,7 @@ namespace Calvira.Viewndow.Core
         {
             // The low 16 bits of Keys hold the key code and the higher bits hold the modifiers.
             // Ctrl+P is 0x20050, which masks to 0x50.
-            return ((int)hotkey & 0xffff) == (int)key;
+            return (int)(hotkey & Keys.KeyCode) == (int)key;
         }
 
         private bool MatchHotkeyAlt()
